@@ -106,12 +106,12 @@ public class GameData
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         get
         {
-            throw null;
+            return this._localStar;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         set
         {
-            throw null;
+            this._localStar = value;
         }
     }
 
@@ -120,12 +120,12 @@ public class GameData
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         get
         {
-            throw null;
+            return this._localPlanet;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         set
         {
-            throw null;
+            this._localPlanet = value;
         }
     }
 
@@ -134,12 +134,12 @@ public class GameData
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         get
         {
-            throw null;
+            return this._mainPlayer;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         set
         {
-            throw null;
+            this._mainPlayer = value;
         }
     }
 

@@ -203,7 +203,7 @@ public partial class UIPlanetDetail : ManualBehaviour, IPointerEnterHandler, IEv
 			"  ",
 			Localization.Format("星球物理半径", (this.planet.realRadius / 1000f).ToString("0.0")),
 			"  ",
-			Localization.Format("星球经度", this.planet.star.stars % 9L + 1L, this.planet.index + 1),
+			Localization.Format("星球经度", this.planet.star.index % 9L + 1L, this.planet.index + 1),
 			"\n",
 			this.planet.str_temperature,
 			"℃ ",
@@ -285,7 +285,7 @@ public partial class UIPlanetDetail : ManualBehaviour, IPointerEnterHandler, IEv
 		// LoadStaticData here is paired with ResetStaticData in _OnClose.
 		if (this.planet.star != null)
 		{
-			this.planet.star.starData.LoadStaticData();
+			this.planet.star.LoadStaticData();
 		}
 	}
 
@@ -297,6 +297,7 @@ public partial class UIPlanetDetail : ManualBehaviour, IPointerEnterHandler, IEv
 		if (!this.calculated)
 		{
 			this.calculated = true;
+			this.SetResCount(0);
 			Array.Clear(this.veinAmounts, 0, this.veinAmounts.Length);
 			Array.Clear(this.veinCounts, 0, this.veinCounts.Length);
 			// Only the first veinCursor slots are scanned. Slots with id ≤ 0 are empty.
@@ -364,6 +365,7 @@ public partial class UIPlanetDetail : ManualBehaviour, IPointerEnterHandler, IEv
 		if (this.pool.Count > this.entries.Count)
 		{
 			UIResAmountEntry result = this.pool[this.entries.Count];
+			result.rectTrans.SetParent(this.planetBackContentRect, false);
 			this.entries.Add(result);
 			return result;
 		}
@@ -383,6 +385,9 @@ public partial class UIPlanetDetail : ManualBehaviour, IPointerEnterHandler, IEv
 		this.veinAmounts = new long[16];
 		this.veinCounts = new int[16];
 		this.tmp_ids = new HashSet<int>();
+		this.pool = new List<UIResAmountEntry>();
+		this.entries = new List<UIResAmountEntry>();
+		this.nameInput.onEndEdit.AddListener(this.OnNameInputEndEdit);
 		this.displayComboNormalColor = this.displayCombo.transform.Find("Text").GetComponent<Text>().color;
 		this.displayComboFilterColor = Color.cyan;
 		this.displayCombo.Setup(this.uiGame.dysonmap.displayBuffSelection, 0, -1, delegate()
@@ -445,7 +450,7 @@ public partial class UIPlanetDetail : ManualBehaviour, IPointerEnterHandler, IEv
 	{
 		if (this.planet.star != null)
 		{
-			this.planet.star.starData.ResetStaticData();
+			this.planet.star.ResetStaticData();
 		}
 		if (this.planetMat.icon != null)
 		{

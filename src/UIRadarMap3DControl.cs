@@ -161,6 +161,8 @@ public class UIRadarMap3DControl : ManualBehaviour
 			DSPGame.EndGame();
 			return;
 		}
+		this.showingStar = GameMain.data.localStar;
+		this.FormPlanetarySystem(this.showingStar);
 	}
 
 	[MethodImpl(MethodImplOptions.NoInlining)]
@@ -205,6 +207,7 @@ public class UIRadarMap3DControl : ManualBehaviour
 			if (this.planetOrbits[j] == null)
 			{
 				this.planetOrbits[j] = UnityEngine.Object.Instantiate<UIRadarMapPlanetOrbit>(this.planetOrbitPrefab, this.planetarySystemTrans);
+				this.planetOrbits[j].planetMat = this.planetOrbits[j].planetBodyRenderer.material;
 			}
 			this.planetOrbits[j].transform.rotation = planet.runtimeOrbitRotation * Quaternion.Euler(0f, 90f, 0f);
 			this.planetOrbits[j].transform.localScale = new Vector3(orbitScale, orbitScale, orbitScale);

@@ -33,7 +33,7 @@ public class UIResAmountEntry : MonoBehaviour
 	[SerializeField]
 	public bool observed;
 
-	private StringBuilder rf;
+	private StringBuilder rf = new StringBuilder();
 
 	public int refId;
 

@@ -70,6 +70,17 @@ public partial class UISpaceGuide : ManualBehaviour
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	public override bool _OnInit()
 	{
+		this.uiGame = UIRoot.instance.uiGame;
+		this.gameData = GameMain.data;
+		this.history = GameMain.history;
+		this.player = GameMain.mainPlayer;
+		this.galaxy = this.gameData.galaxy;
+		this.sector = this.gameData.spaceSector;
+		this.astroPoses = this.galaxy.astroPoses;
+		this.shipRenderer = this.gameData.galacticTransport.shipRenderer;
+		this.dfCarrierRenderer = this.sector.dfCarrierRenderer;
+		this.shipDistArray = new float[this.shipRenderer.carCapacity];
+		this.dfCarrierDistArray = new float[this.dfCarrierRenderer.capacity];
 		return true;
 	}
 

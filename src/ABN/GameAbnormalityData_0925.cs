@@ -1,0 +1,7 @@
+namespace ABN
+{
+	/// <summary>Named by the game data's declarations only.</summary>
+	public class GameAbnormalityData_0925
+	{
+	}
+}

@@ -1,0 +1,4 @@
+/// <summary>Named by the turret's declarations only.</summary>
+public struct CombatStat
+{
+}

@@ -1,0 +1,4 @@
+/// <summary>The event queue of the Dyson sphere map.</summary>
+public class DysonMapEventSystem : UIWindowEventSystem
+{
+}

@@ -1,0 +1,7 @@
+/// <summary>Kinds of star.</summary>
+public enum EStarType
+{
+	MainSeqStar,
+	NeutronStar,
+	BlackHole
+}

@@ -1,0 +1,4 @@
+/// <summary>The event queue of the galaxy detail window.</summary>
+public class GalaxyDetailEventSystem : UIWindowEventSystem
+{
+}

@@ -1,0 +1,5 @@
+/// <summary>An element kept in a pool, found by its ID.</summary>
+public interface IPoolElement
+{
+	int ID { get; set; }
+}

@@ -1,0 +1,5 @@
+/// <summary>A model and its surface material.</summary>
+public class ModelProto : Proto
+{
+	public string SurfaceMaterial;
+}

@@ -1,0 +1,5 @@
+/// <summary>A recipe; ModelIndex is the model of what it makes.</summary>
+public class RecipeProto : Proto
+{
+	public int ModelIndex;
+}

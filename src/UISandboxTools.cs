@@ -1,0 +1,5 @@
+/// <summary>The sandbox tools panel.</summary>
+public class UISandboxTools
+{
+	public static bool activeSandboxToolsOn;
+}

@@ -1,0 +1,5 @@
+/// <summary>Windows that UIGame.QuickDestroyWindow can close and destroy.</summary>
+public enum UIWindowType
+{
+	Globemap
+}

@@ -1,0 +1,5 @@
+/// <summary>The mouse cursors the game shows.</summary>
+public enum VFCursor
+{
+	globemap
+}

@@ -1,0 +1,4 @@
+/// <summary>Named by the game data's declarations only.</summary>
+public class WarningSystem
+{
+}
