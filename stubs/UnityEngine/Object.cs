@@ -134,7 +134,7 @@ namespace UnityEngine
 				foreach (FieldInfo field in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
 				{
 					bool serialized = field.IsPublic || field.IsDefined(typeof(SerializeField), false);
-					if (serialized && !field.IsNotSerialized && !field.IsInitOnly && IsSerializable(field.FieldType))
+					if (serialized && !field.IsDefined(typeof(NonSerializedAttribute), false) && !field.IsInitOnly && IsSerializable(field.FieldType))
 					{
 						field.SetValue(to, CopyValue(field.GetValue(from), map));
 					}
@@ -152,7 +152,7 @@ namespace UnityEngine
 			{
 				return IsSerializable(type.GetGenericArguments()[0]);
 			}
-			return type.IsValueType || type == typeof(string) || typeof(Object).IsAssignableFrom(type) || (type.IsSerializable && !typeof(Delegate).IsAssignableFrom(type));
+			return type.IsValueType || type == typeof(string) || typeof(Object).IsAssignableFrom(type) || (type.IsDefined(typeof(SerializableAttribute), false) && !typeof(Delegate).IsAssignableFrom(type));
 		}
 
 		private static object CopyValue(object value, Dictionary<Object, Object> map)
