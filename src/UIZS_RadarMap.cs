@@ -1,3 +1,4 @@
+using System;
 using System.Runtime.CompilerServices;
 using UnityEngine.UI;
 
@@ -13,84 +14,61 @@ public class UIZS_RadarMap : ManualBehaviour
 
 	public UIRadarMapGuideEntry[] guideEntries;
 
-	private ManualBehaviour[] Parts()
+	private void Each(Action<ManualBehaviour> step)
 	{
-		ManualBehaviour[] parts = new ManualBehaviour[this.guideEntries.Length + 1];
-		parts[0] = this.control;
-		this.guideEntries.CopyTo(parts, 1);
-		return parts;
+		step(this.control);
+		foreach (UIRadarMapGuideEntry entry in this.guideEntries)
+		{
+			step(entry);
+		}
 	}
 
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	public override void _OnCreate()
 	{
-		foreach (ManualBehaviour part in this.Parts())
-		{
-			part._Create();
-		}
+		this.Each((ManualBehaviour part) => part._Create());
 	}
 
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	public override void _OnDestroy()
 	{
-		foreach (ManualBehaviour part in this.Parts())
-		{
-			part._Destroy();
-		}
+		this.Each((ManualBehaviour part) => part._Destroy());
 	}
 
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	public override bool _OnInit()
 	{
-		foreach (ManualBehaviour part in this.Parts())
-		{
-			part._Init();
-		}
+		this.Each((ManualBehaviour part) => part._Init());
 		return true;
 	}
 
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	public override void _OnFree()
 	{
-		foreach (ManualBehaviour part in this.Parts())
-		{
-			part._Free();
-		}
+		this.Each((ManualBehaviour part) => part._Free());
 	}
 
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	public override void _OnOpen()
 	{
-		foreach (ManualBehaviour part in this.Parts())
-		{
-			part._Open();
-		}
+		this.Each((ManualBehaviour part) => part._Open());
 	}
 
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	public override void _OnClose()
 	{
-		foreach (ManualBehaviour part in this.Parts())
-		{
-			part._Close();
-		}
+		this.Each((ManualBehaviour part) => part._Close());
 	}
 
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	public override void _OnUpdate()
 	{
-		foreach (ManualBehaviour part in this.Parts())
-		{
-			part._Update();
-		}
+		this.Each((ManualBehaviour part) => part._Update());
 	}
 
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	public override void _OnLateUpdate()
 	{
-		foreach (ManualBehaviour part in this.Parts())
-		{
-			part._LateUpdate();
-		}
+		this.Each((ManualBehaviour part) => part._LateUpdate());
 	}
 }
