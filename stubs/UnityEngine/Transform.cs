@@ -25,17 +25,11 @@ namespace UnityEngine
 		public Transform parent
 		{
 			get { return this._parent; }
-			set { this.SetParent(value); }
 		}
 
 		public int childCount
 		{
 			get { return this.children.Count; }
-		}
-
-		public Transform GetChild(int index)
-		{
-			return this.children[index];
 		}
 
 		public Vector3 position
