@@ -7,31 +7,24 @@ namespace UnityEngine
 	public class Component : Object
 	{
 		[NonSerialized]
-		internal GameObject _gameObject;
-
-		[NonSerialized]
 		internal bool awoken;
 
-		public GameObject gameObject
-		{
-			get { return this._gameObject; }
-			internal set { this._gameObject = value; }
-		}
+		public GameObject gameObject { get; internal set; }
 
 		public Transform transform
 		{
-			get { return this._gameObject.transform; }
+			get { return this.gameObject.transform; }
 		}
 
 		public override string name
 		{
-			get { return this._gameObject.name; }
-			set { this._gameObject.name = value; }
+			get { return this.gameObject.name; }
+			set { this.gameObject.name = value; }
 		}
 
 		public T GetComponent<T>()
 		{
-			return this._gameObject.GetComponent<T>();
+			return this.gameObject.GetComponent<T>();
 		}
 
 		/// <summary>Calls an engine message (Awake, OnDestroy) where the script declares one.</summary>
@@ -47,7 +40,7 @@ namespace UnityEngine
 			{
 				this.Message("OnDestroy");
 			}
-			this._gameObject.components.Remove(this);
+			this.gameObject.components.Remove(this);
 		}
 	}
 
