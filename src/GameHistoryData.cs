@@ -16,14 +16,10 @@ public class GameHistoryData
 		return this.observedPlanetResources.Contains((planetId, type));
 	}
 
-	/// <summary>
-	/// The space guide marks a message at the pose planetId × 200 + 200 and reads it back as the first
-	/// message whose planetId / 100 is planetId + 1, in the star of that index: a mark needs such a
-	/// message and such a star.
-	/// </summary>
+	/// <summary>Whether a message is left on the planet.</summary>
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	public bool DetermineMessageMark(int starCount, int planetId)
 	{
-		return planetId + 1 < starCount && Array.Exists(this.globalMessages, (MessageData msg) => msg.planetId / 100 == planetId + 1);
+		return Array.Exists(this.globalMessages, (MessageData msg) => msg.planetId == planetId);
 	}
 }

@@ -110,9 +110,10 @@ public partial class UISpaceGuide : ManualBehaviour
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	public override void _OnLateUpdate()
 	{
-		// Runs only while the globe map is open.
+		// Runs only while the globe map is open; while it is closed, the markers are hidden.
 		if (this.uiGame == null || this.uiGame.globemap == null || !this.uiGame.globemap.active)
 		{
+			this.CloseAllEntries();
 			return;
 		}
 		// Hides every entry opened last frame before refilling. The clip at the end hides any that
@@ -166,10 +167,11 @@ public partial class UISpaceGuide : ManualBehaviour
 				}
 				if (this.history.DetermineMessageMark(this.galaxy.starCount, this.galaxy.stars[i].planets[j].id))
 				{
-					// Message markers use the pose at planet id × 200 + 200.
-					int astroId = this.galaxy.stars[i].planets[j].id * 200 + 200;
+					// Message markers stand at the planet's pose (planet id × 200) and carry the id
+					// star id × 200, from which SetEntry finds the star's message.
+					int astroId = this.galaxy.stars[i].planets[j].id * 200;
 					planetUPos = this.astroPoses[astroId].uPosition;
-					guideObjId = this.galaxy.stars[i].planets[j].id * 200 + 200;
+					guideObjId = this.galaxy.stars[i].id * 200;
 					relVec = (planetUPos - this.gameData.relativePos) * 100.0 - this.sector.showTargetPos;
 					this.relPos = relVec * 0.01f;
 					this.relRot = this.sector.relRot;

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using UnityEngine;
 
 /// <summary>
@@ -97,11 +98,10 @@ public static class Program
 
 	private static void PrintGuide(string when)
 	{
-		UISpaceGuide guide = ui.spaceGuide;
-		Console.WriteLine($"  space guide {when}: {guide.entryOpenedCount} markers");
-		for (int i = 0; i < guide.entryOpenedCount; i++)
+		List<UISpaceGuideEntry> shown = ui.spaceGuide.entryPool.FindAll((UISpaceGuideEntry e) => e.gameObject.activeSelf);
+		Console.WriteLine($"  space guide {when}: {shown.Count} markers");
+		foreach (UISpaceGuideEntry e in shown)
 		{
-			UISpaceGuideEntry e = guide.entryPool[i];
 			Console.WriteLine($"    {e.uiguide,-8} {e.nameText.text,-12} at {e.rectTrans.localPosition}");
 		}
 	}
@@ -147,5 +147,6 @@ public static class Program
 		}
 		VFInput.map = false;
 		Console.WriteLine($"  map key: globe map gone after {frames} frames (fade {map.fade:0.000}), input {data.mainPlayer.controller.inputState}, VFInput._globemap {VFInput._globemap}");
+		Program.PrintGuide("after the map key shut the globe map");
 	}
 }

@@ -28,8 +28,9 @@ public class SpaceGuideTests
 		TestGame.Frames(root, 1);
 		string[] shown = Shown(guide).Select((UISpaceGuideEntry e) => e.uiguide + " " + e.nameText.text).ToArray();
 		Assert.Equal(12, shown.Length);
-		Assert.Equal(new[] { "star Alpha", "planet Alpha 1", "message Gamma 1", "planet Alpha 2" }, shown.Take(4));
-		Assert.Equal(new[] { "planet Alpha 2", "star Beta" }, shown.Skip(10));
+		Assert.Equal(new[] { "star Alpha", "planet Alpha 1", "planet Alpha 2" }, shown.Take(3));
+		Assert.Equal(new[] { "planet Gamma 1", "message Gamma 1", "planet Alpha 2", "star Beta" }, shown.Skip(8));
+		Assert.Equal(guide.entryPool[8].rectTrans.localPosition, guide.entryPool[9].rectTrans.localPosition);
 		Assert.All(Shown(guide), (UISpaceGuideEntry e) => Assert.True(e.gameObject.activeSelf));
 		Assert.Equal(new Vector3(500f, 100f, 0f), guide.entryPool[10].rectTrans.localPosition);
 		Assert.Equal(new Vector3(1000f, 0f, 0f), guide.entryPool[0].rectTrans.localPosition);
@@ -38,18 +39,21 @@ public class SpaceGuideTests
 		detail._Open();
 		detail.planet = GameMain.data.galaxy.stars[0].planets[1];
 		detail.nameInput.onEndEdit.Invoke("Nyx");
-		Assert.Equal("Alpha 2", guide.entryPool[3].nameText.text);
+		Assert.Equal("Alpha 2", guide.entryPool[2].nameText.text);
 		Scene.Frame(root, 0.02f);
-		Assert.Equal(("Nyx", "Nyx"), (guide.entryPool[3].nameText.text, guide.entryPool[10].nameText.text));
+		Assert.Equal(("Nyx", "Nyx"), (guide.entryPool[2].nameText.text, guide.entryPool[10].nameText.text));
 	}
 
 	[Fact]
-	public void ARenameReachesTheOpenMarkersAtOnce()
+	public void MarkersHideWhenTheGlobeMapShutsAndShowWhenItOpens()
 	{
 		(UIRoot root, UISpaceGuide guide) = OpenGlobemap();
-		GameMain.data.galaxy.stars[0].planets[0].displayName = "Renamed";
-		guide.OnGalaxyAstroNameChange();
-		Assert.Equal("Renamed", guide.entryPool[1].nameText.text);
+		root.uiGame.globemap._Close();
+		TestGame.Frames(root, 1);
+		Assert.All(guide.entryPool, (UISpaceGuideEntry e) => Assert.False(e.gameObject.activeSelf));
+		root.uiGame.globemap._Open();
+		TestGame.Frames(root, 1);
+		Assert.Equal(12, guide.entryPool.Count((UISpaceGuideEntry e) => e.gameObject.activeSelf));
 	}
 
 	[Fact]
