@@ -61,12 +61,6 @@ public class UIZS_RadarMap : ManualBehaviour
 	}
 
 	[MethodImpl(MethodImplOptions.NoInlining)]
-	public override void _OnUpdate()
-	{
-		this.Each((ManualBehaviour part) => part._Update());
-	}
-
-	[MethodImpl(MethodImplOptions.NoInlining)]
 	public override void _OnLateUpdate()
 	{
 		this.Each((ManualBehaviour part) => part._LateUpdate());

@@ -11,19 +11,13 @@ namespace UnityEngine
 	[AttributeUsage(AttributeTargets.Field)]
 	public sealed class HeaderAttribute : Attribute
 	{
-		public readonly string header;
-
 		public HeaderAttribute(string header)
 		{
-			this.header = header;
 		}
 	}
 }
 
+// Present so that the namespace exists; nothing is measured.
 namespace UnityEngine.Profiling
 {
-	/// <summary>Present so that the namespace exists; nothing is measured.</summary>
-	public static class Profiler
-	{
-	}
 }

@@ -19,7 +19,6 @@ namespace UnityEngine
 		public override string name
 		{
 			get { return this.gameObject.name; }
-			set { this.gameObject.name = value; }
 		}
 
 		public T GetComponent<T>()

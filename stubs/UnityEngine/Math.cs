@@ -26,8 +26,6 @@ namespace UnityEngine
 		public static Vector2 operator -(Vector2 a, Vector2 b) { return new Vector2(a.x - b.x, a.y - b.y); }
 
 		public static Vector2 operator *(Vector2 a, float d) { return new Vector2(a.x * d, a.y * d); }
-
-		public override string ToString() { return $"({this.x:F2}, {this.y:F2})"; }
 	}
 
 	[Serializable]
@@ -183,6 +181,10 @@ namespace UnityEngine
 		public static Quaternion LookRotation(Vector3 forward)
 		{
 			Vector3 f = forward.normalized;
+			if (f.magnitude == 0f)
+			{
+				return Quaternion.identity;
+			}
 			Vector3 r = Vector3.Cross(Vector3.up, f).normalized;
 			if (r.magnitude < 0.5f)
 			{
@@ -239,7 +241,6 @@ namespace UnityEngine
 	[Serializable]
 	public struct Matrix4x4
 	{
-		public float m00, m01, m02, m03, m10, m11, m12, m13, m20, m21, m22, m23, m30, m31, m32, m33;
 	}
 
 	public static class Mathf

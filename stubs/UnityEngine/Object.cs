@@ -1,6 +1,5 @@
 // Stand-in for the engine (UnityEngine): not the engine itself, only the parts of it that the project's code calls.
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Reflection;
 
@@ -50,12 +49,6 @@ namespace UnityEngine
 			return base.GetHashCode();
 		}
 
-		/// <summary>Copies a non-scene object (material, sprite, texture).</summary>
-		protected virtual Object CloneObject()
-		{
-			return (Object)this.MemberwiseClone();
-		}
-
 		/// <summary>Called when the object is destroyed, before it is marked destroyed.</summary>
 		internal virtual void OnDestroying()
 		{
@@ -77,17 +70,16 @@ namespace UnityEngine
 
 		/// <summary>
 		/// A component or GameObject clones its whole GameObject hierarchy: fresh components (their
-		/// field initialisers run), serialized fields copied, references into the hierarchy pointed
-		/// at the clones, and Awake called on the active clones.
+		/// field initialisers run), serialized value, string and engine-object fields copied,
+		/// references into the hierarchy pointed at the clones, and Awake called on the active
+		/// clones. Any other original is a material, which is copied.
 		/// </summary>
 		public static T Instantiate<T>(T original, Transform parent) where T : Object
 		{
 			GameObject source = original is Component c ? c.gameObject : original as GameObject;
 			if (source == null)
 			{
-				Object copy = original.CloneObject();
-				copy.destroyed = false;
-				return (T)copy;
+				return (T)(Object)new Material(original as Material);
 			}
 			Dictionary<Object, Object> map = new Dictionary<Object, Object>(ReferenceEqualityComparer.Instance);
 			GameObject clone = CloneHierarchy(source, map);
@@ -136,7 +128,8 @@ namespace UnityEngine
 					bool serialized = field.IsPublic || field.IsDefined(typeof(SerializeField), false);
 					if (serialized && !field.IsDefined(typeof(NonSerializedAttribute), false) && !field.IsInitOnly && IsSerializable(field.FieldType))
 					{
-						field.SetValue(to, CopyValue(field.GetValue(from), map));
+						object value = field.GetValue(from);
+						field.SetValue(to, value is Object obj && map.TryGetValue(obj, out Object clone) ? clone : value);
 					}
 				}
 			}
@@ -144,48 +137,7 @@ namespace UnityEngine
 
 		private static bool IsSerializable(Type type)
 		{
-			if (type.IsArray)
-			{
-				return IsSerializable(type.GetElementType());
-			}
-			if (type.IsGenericType && type.GetGenericTypeDefinition() == typeof(List<>))
-			{
-				return IsSerializable(type.GetGenericArguments()[0]);
-			}
-			return type.IsValueType || type == typeof(string) || typeof(Object).IsAssignableFrom(type) || (type.IsDefined(typeof(SerializableAttribute), false) && !typeof(Delegate).IsAssignableFrom(type));
-		}
-
-		private static object CopyValue(object value, Dictionary<Object, Object> map)
-		{
-			if (value == null || value is string || value.GetType().IsValueType)
-			{
-				return value;
-			}
-			if (value is Object obj)
-			{
-				return map.TryGetValue(obj, out Object clone) ? clone : obj;
-			}
-			if (value is Array array)
-			{
-				Array copy = (Array)array.Clone();
-				for (int i = 0; i < copy.Length; i++)
-				{
-					copy.SetValue(CopyValue(array.GetValue(i), map), i);
-				}
-				return copy;
-			}
-			if (value is IList list)
-			{
-				IList copy = (IList)Activator.CreateInstance(value.GetType());
-				foreach (object item in list)
-				{
-					copy.Add(CopyValue(item, map));
-				}
-				return copy;
-			}
-			object instance = Activator.CreateInstance(value.GetType());
-			CopyFields(value, instance, value.GetType(), map);
-			return instance;
+			return type.IsValueType || type == typeof(string) || typeof(Object).IsAssignableFrom(type);
 		}
 	}
 }

@@ -33,11 +33,6 @@ namespace UnityEngine
 		{
 			return this.colors.TryGetValue(name, out Color value) ? value : default(Color);
 		}
-
-		protected override Object CloneObject()
-		{
-			return new Material(this);
-		}
 	}
 
 	public class Renderer : Component
@@ -66,11 +61,7 @@ namespace UnityEngine
 	{
 	}
 
-	public class Texture : Object
-	{
-	}
-
-	public class RenderTexture : Texture
+	public class RenderTexture : Object
 	{
 		public bool released;
 
