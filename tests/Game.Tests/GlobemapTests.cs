@@ -17,7 +17,7 @@ public class GlobemapTests
 		TestGame.Frames(root, 25);
 		Assert.Equal(0.6f, map.fade, 4);
 		Assert.Equal(Player.EInputState.FreeMode, controller.inputState);
-		Assert.InRange(map.origin_pitch, 0.39f, 0.4f);
+		Assert.Equal(0.39825f, map.origin_pitch, 5);
 		TestGame.Frames(root, 20);
 		Assert.Equal(1f, map.fade);
 		Vector3 center = GameMain.localPlanet.gameObjectCenter.position;
@@ -70,6 +70,14 @@ public class GlobemapTests
 		Assert.Equal(0.8 + Math.PI / 2.0, cam.yaw, 4);
 		Assert.Equal(cam.yaw, map.origin_yaw);
 		Assert.Equal(0.233, map.origin_pitch, 4);
+		cam.yaw = 0f;
+		map._Open();
+		map.LocalPlanetTeleport(new Vector3(0f, 0f, planet.realRadius * (float)Math.PI / 4f));
+		Assert.Equal(planet.uPosition.x, cam.localPlanetPose.x, 3);
+		Assert.Equal(planet.uPosition.y + Math.Cos(Math.PI / 8.0) * height, cam.localPlanetPose.y, 3);
+		Assert.Equal(planet.uPosition.z - Math.Sin(Math.PI / 8.0) * height, cam.localPlanetPose.z, 3);
+		Assert.Equal(0.0, cam.yaw, 4);
+		Assert.Equal(2.0 * Math.PI + 0.233 - Math.PI / 4.0, map.origin_pitch, 4);
 	}
 
 	[Fact]

@@ -99,6 +99,25 @@ public class PlanetDetailTests
 		TestGame.Frames(root, 10);
 		Assert.Equal(0f, detail.fade);
 		Assert.True(detail.active);
+		root.uiGame.starDetail.fadeTarget = 0f;
+		root.uiGame.starInspector.fadeTarget = 1f;
+		detail.fadeTarget = 1f;
+		TestGame.Frames(root, 10);
+		detail.fadeTarget = 0f;
+		TestGame.Frames(root, 10);
+		Assert.Equal(0f, detail.fade);
+		Assert.True(detail.active);
+	}
+
+	[Fact]
+	public void ThePlaceWrapsEveryNineStarsAndTheMenuDemoShowsTheOrbit()
+	{
+		UIRoot root = TestGame.Start();
+		GameMain.data.galaxy.stars[1].index = 10;
+		DSPGame.IsMenuDemo = true;
+		UIPlanetDetail detail = Show(root, 1, 1);
+		Assert.Contains("Place 2-2", detail.typeText.text);
+		Assert.Equal(("3 AU", "120 days", "120 km"), (detail.orbitRadiusValueText.text, detail.orbitPeriodValueText.text, detail.orbitRadiusValueTextEx.text));
 	}
 
 	[Fact]

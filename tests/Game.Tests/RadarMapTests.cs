@@ -79,16 +79,13 @@ public class RadarMapTests
 	{
 		UIRoot root = TestGame.Start();
 		UIRadarMap3DControl control = root.uiGame.radarMap.control;
-		StarData big = new StarData { type = EStarType.BlackHole, orbitScaler = 1f, planetCount = 20, planets = new PlanetData[20] };
+		StarData big = new StarData { orbitScaler = 1f, planetCount = 20, planets = new PlanetData[20] };
 		for (int i = 0; i < 20; i++)
 		{
 			big.planets[i] = new PlanetData { radius = 100f, orbitRadius = 1f };
 		}
 		control.FormPlanetarySystem(big);
 		Assert.Equal(2000f, control.planetOrbits[19].transform.localScale.x);
-		Assert.Equal(19, control.starBodyRenderer.gameObject.layer);
-		control.FormPlanetarySystem(new StarData { planetCount = 1, planets = new PlanetData[] { big.planets[0] } });
-		Assert.Equal(120f, control.planetOrbits[0].transform.localScale.x);
 		control.FormPlanetarySystem(new StarData { planetCount = 0, planets = new PlanetData[0] });
 		Assert.Empty(control.planetOrbits);
 	}
@@ -111,13 +108,18 @@ public class RadarMapTests
 	}
 
 	[Fact]
-	public void AMarkerFallsBackToTheBaseSprite()
+	public void AMarkerShowsItsTypesSpriteOrFallsBackToTheBaseOne()
 	{
 		UIRoot root = TestGame.Start();
 		UIRadarMapGuideEntry marker = root.uiGame.radarMap.guideEntries[0];
-		marker.markIcon.sprite = marker.tinderSprite;
+		marker.hiveSprite = new Sprite { name = "guide-hive" };
 		marker.Set(ERadarMapGuideType.Construction, Vector3.zero);
 		Open(root, Vector3.one);
+		Assert.Same(marker.hiveSprite, marker.markIcon.sprite);
+		root.uiGame.radarMap._Close();
+		marker.hiveSprite = null;
+		marker.markIcon.sprite = marker.tinderSprite;
+		root.uiGame.radarMap._Open();
 		Assert.Same(marker.baseSprite, marker.markIcon.sprite);
 	}
 

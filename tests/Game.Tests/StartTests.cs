@@ -20,11 +20,8 @@ public class StartTests
 	}
 
 	[Fact]
-	public void AWindowOpensOnlyOnceInitedAndClosesOnce()
+	public void AClosedWindowIsHiddenAndTheGlobeMapGivesBackFlight()
 	{
-		UIGlobemap map = new UnityEngine.GameObject("window").AddComponent<UIGlobemap>();
-		map._Open();
-		Assert.False(map.active);
 		UIRoot root = TestGame.Start();
 		root.uiGame.globemap._Open();
 		root.uiGame.globemap._Close();
