@@ -28,9 +28,9 @@ public class UIWindowEventSystem
 	{
 		Action<BinaryReader>[] queued = this.listeners.ToArray();
 		this.listeners.Clear();
-		foreach (Action<BinaryReader> listener in queued)
+		using (BinaryReader r = new BinaryReader(new MemoryStream(new byte[0])))
 		{
-			using (BinaryReader r = new BinaryReader(new MemoryStream(new byte[0])))
+			foreach (Action<BinaryReader> listener in queued)
 			{
 				listener(r);
 			}
