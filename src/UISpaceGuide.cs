@@ -167,11 +167,10 @@ public partial class UISpaceGuide : ManualBehaviour
 				}
 				if (this.history.DetermineMessageMark(this.galaxy.starCount, this.galaxy.stars[i].planets[j].id))
 				{
-					// Message markers stand at the planet's pose (planet id × 200) and carry the id
-					// star id × 200, from which SetEntry finds the star's message.
+					// Message markers stand at the planet's pose (planet id × 200) and carry the
+					// planet marker's id, from which SetEntry finds this planet's message.
 					int astroId = this.galaxy.stars[i].planets[j].id * 200;
 					planetUPos = this.astroPoses[astroId].uPosition;
-					guideObjId = this.galaxy.stars[i].id * 200;
 					relVec = (planetUPos - this.gameData.relativePos) * 100.0 - this.sector.showTargetPos;
 					this.relPos = relVec * 0.01f;
 					this.relRot = this.sector.relRot;
@@ -327,9 +326,9 @@ public partial class UISpaceGuide : ManualBehaviour
 		}
 		else if (_guideType == ESpaceGuideType.Message)
 		{
-			// Uses the first message whose planetId / 100 equals objId / 200, and planetId % 100 -
-			// 1 as the planet index. At least one message must match, or FindIndex returns -1.
-			this.entryPool[_guidecnt].Set(this.history.globalMessages[Array.FindIndex<MessageData>(this.history.globalMessages, (MessageData msg) => msg.planetId / 100 == _objId / 200)], this.galaxy.stars[_objId / 200].planets[this.history.globalMessages[Array.FindIndex<MessageData>(this.history.globalMessages, (MessageData msg) => msg.planetId / 100 == _objId / 200)].planetId % 100 - 1], _rpos, _radius, 5000f);
+			// Uses the message whose planetId (star id × 100 + slot + 1) is the planet that objId
+			// names, and planetId % 100 - 1 as the planet index. One must match, or FindIndex returns -1.
+			this.entryPool[_guidecnt].Set(this.history.globalMessages[Array.FindIndex<MessageData>(this.history.globalMessages, (MessageData msg) => msg.planetId == _objId / 200 * 100 + _objId % 200)], this.galaxy.stars[_objId / 200].planets[this.history.globalMessages[Array.FindIndex<MessageData>(this.history.globalMessages, (MessageData msg) => msg.planetId == _objId / 200 * 100 + _objId % 200)].planetId % 100 - 1], _rpos, _radius, 5000f);
 		}
 		else if (_guideType == ESpaceGuideType.Battery)
 		{

@@ -42,6 +42,11 @@ public class SpaceGuideTests
 		Assert.Equal("Alpha 2", guide.entryPool[2].nameText.text);
 		Scene.Frame(root, 0.02f);
 		Assert.Equal(("Nyx", "Nyx"), (guide.entryPool[2].nameText.text, guide.entryPool[10].nameText.text));
+		GameMain.history.globalMessages = new[] { new MessageData { planetId = 201 }, new MessageData { planetId = 101 }, new MessageData { planetId = 102 } };
+		Scene.Frame(root, 0.02f);
+		Assert.Equal(("message Beta 1", 101), (guide.entryPool[6].uiguide + " " + guide.entryPool[6].nameText.text, guide.entryPool[6].message.planetId));
+		Assert.Equal(("message Beta 2", 102), (guide.entryPool[8].uiguide + " " + guide.entryPool[8].nameText.text, guide.entryPool[8].message.planetId));
+		Assert.Equal(guide.entryPool[7].rectTrans.localPosition, guide.entryPool[8].rectTrans.localPosition);
 	}
 
 	[Fact]
