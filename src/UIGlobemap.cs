@@ -250,9 +250,10 @@ public class UIGlobemap : ManualBehaviour
 		// pos.x and pos.z are read as arc lengths. Dividing by realRadius gives radians, then
 		// degrees. pos.x = realRadius × π/2 gives 90° of yaw.
 		Quaternion rotation = Quaternion.Euler(0f, (float)(pos.x / (double)GameMain.localPlanet.realRadius * 57.295780181884766), 0f) * Quaternion.Euler((float)(-(float)(pos.z / (double)GameMain.localPlanet.realRadius) * 57.295780181884766), 0f, 0f);
-		// height is the planet radius plus the player capsule height. The offsets from the planet
-		// centre use the rotation's z, w and x components.
-		this.gameCamera.localPlanetPose = new VectorLF3(planetPos.x - (double)rotation.z * (double)height, planetPos.y + (double)rotation.w * (double)height, planetPos.z + (double)rotation.x * (double)height);
+		// height is the planet radius plus the player capsule height. The pose stands that far from
+		// the planet centre along the rotated up vector.
+		Vector3 up = rotation * Vector3.up;
+		this.gameCamera.localPlanetPose = new VectorLF3(planetPos.x + (double)up.x * (double)height, planetPos.y + (double)up.y * (double)height, planetPos.z + (double)up.z * (double)height);
 		this.gameCamera.localPlanetRot = rotation * this.start_rotation;
 		// The yaw is stored back in radians, matching origin_yaw elsewhere.
 		this.gameCamera.yaw = (this.origin_yaw = this.gameCamera.localPlanetRot.eulerAngles.y / 57.29578f);

@@ -65,7 +65,7 @@ public class GlobemapTests
 		map.LocalPlanetTeleport(new Vector3(planet.realRadius * (float)Math.PI / 2f, 0f, 0f));
 		double height = planet.realRadius + 2.0;
 		Assert.Equal(planet.uPosition.x, cam.localPlanetPose.x, 3);
-		Assert.Equal(planet.uPosition.y + Math.Sqrt(0.5) * height, cam.localPlanetPose.y, 3);
+		Assert.Equal(planet.uPosition.y + height, cam.localPlanetPose.y, 3);
 		Assert.Equal(planet.uPosition.z, cam.localPlanetPose.z, 3);
 		Assert.Equal(0.8 + Math.PI / 2.0, cam.yaw, 4);
 		Assert.Equal(cam.yaw, map.origin_yaw);
@@ -74,8 +74,8 @@ public class GlobemapTests
 		map._Open();
 		map.LocalPlanetTeleport(new Vector3(0f, 0f, planet.realRadius * (float)Math.PI / 4f));
 		Assert.Equal(planet.uPosition.x, cam.localPlanetPose.x, 3);
-		Assert.Equal(planet.uPosition.y + Math.Cos(Math.PI / 8.0) * height, cam.localPlanetPose.y, 3);
-		Assert.Equal(planet.uPosition.z - Math.Sin(Math.PI / 8.0) * height, cam.localPlanetPose.z, 3);
+		Assert.Equal(planet.uPosition.y + Math.Cos(Math.PI / 4.0) * height, cam.localPlanetPose.y, 3);
+		Assert.Equal(planet.uPosition.z - Math.Sin(Math.PI / 4.0) * height, cam.localPlanetPose.z, 3);
 		Assert.Equal(0.0, cam.yaw, 4);
 		Assert.Equal(2.0 * Math.PI + 0.233 - Math.PI / 4.0, map.origin_pitch, 4);
 	}
