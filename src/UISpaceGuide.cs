@@ -132,7 +132,7 @@ public partial class UISpaceGuide : ManualBehaviour
 			VectorLF3 playerUPos = this.player.uPosition;
 			Vector3 playerRel = playerUPos * 100.0 - this.sector.showTargetPos;
 			Vector3 playerOffset = this.relRot * playerRel;
-			Vector3 rpos = this.relRot * relVec + playerOffset;
+			Vector3 rpos = this.relRot * relVec - playerOffset;
 			// Hovered objects get a larger radius: stars 2 → 8, planets 0.5 → 2, messages 2 → 8.
 			float radius = 2f;
 			if (this.mouseInStar == this.galaxy.stars[i].id)
@@ -155,7 +155,7 @@ public partial class UISpaceGuide : ManualBehaviour
 				this.relRot = this.sector.relRot;
 				playerRel = playerUPos * 100.0 - this.sector.showTargetPos;
 				playerOffset = this.relRot * playerRel;
-				rpos = this.relRot * relVec + playerOffset;
+				rpos = this.relRot * relVec - playerOffset;
 				radius = 0.5f;
 				if (this.mouseInPlanet == this.galaxy.stars[i].planets[j].id)
 				{
@@ -176,7 +176,7 @@ public partial class UISpaceGuide : ManualBehaviour
 					this.relRot = this.sector.relRot;
 					playerRel = playerUPos * 100.0 - this.sector.showTargetPos;
 					playerOffset = this.relRot * playerRel;
-					rpos = this.relRot * relVec + playerOffset;
+					rpos = this.relRot * relVec - playerOffset;
 					radius = 2f;
 					if (this.mouseInMessage == this.galaxy.stars[i].planets[j].id)
 					{

@@ -33,7 +33,7 @@ public class SpaceGuideTests
 		Assert.Equal(guide.entryPool[8].rectTrans.localPosition, guide.entryPool[9].rectTrans.localPosition);
 		Assert.All(Shown(guide), (UISpaceGuideEntry e) => Assert.True(e.gameObject.activeSelf));
 		Assert.Equal(new Vector3(500f, 100f, 0f), guide.entryPool[10].rectTrans.localPosition);
-		Assert.Equal(new Vector3(1000f, 0f, 0f), guide.entryPool[0].rectTrans.localPosition);
+		Assert.Equal((new Vector3(-1000f, 0f, 0f), Vector3.zero), (guide.entryPool[0].rectTrans.localPosition, guide.entryPool[1].rectTrans.localPosition));
 		Assert.Equal(8f, guide.entryPool[0].rectTrans.localScale.x);
 		UIPlanetDetail detail = root.uiGame.planetDetail;
 		detail._Open();
