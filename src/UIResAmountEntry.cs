@@ -116,13 +116,15 @@ public class UIResAmountEntry : MonoBehaviour
 		this.iconButton.button.interactable = true;
 		if (icon != null)
 		{
-			// A non-null icon proceeds only if it is named "icon_3D". Any other icon returns here,
-			// leaving the button, tip and value unchanged.
+			// An icon named "icon_3D" shows iconVein; any other icon is shown as given.
 			if (icon.name != "icon_3D")
 			{
-				return;
+				this.iconImage.sprite = icon;
 			}
-			this.iconImage.sprite = this.iconVein;
+			else
+			{
+				this.iconImage.sprite = this.iconVein;
+			}
 		}
 		else
 		{

@@ -128,8 +128,9 @@ public class PlanetDetailTests
 		row.SetInfo(3, "Iron", null, "tip", false, true, "42");
 		Assert.Equal(("Iron", "???", "tip", null), (row.labelText.text, row.valueText.text, row.iconButton.tips.tipTitle, row.iconImage.sprite));
 		Assert.Equal(Color.cyan, row.valueText.color);
-		row.SetInfo(4, "Copper", new Sprite { name = "other" }, "tip2", false, false, "7");
-		Assert.Equal(("Copper", "42", "tip"), (row.labelText.text, row.valueString, row.iconButton.tips.tipTitle));
+		Sprite copper = new Sprite { name = "other" };
+		row.SetInfo(4, "Copper", copper, "tip2", false, false, "7");
+		Assert.Equal(("Copper", "7", "tip2", copper), (row.labelText.text, row.valueString, row.iconButton.tips.tipTitle, row.iconImage.sprite));
 		row.SetInfo(5, "Gold", new Sprite { name = "icon_3D" }, "", false, false, "8");
 		Assert.Equal(row.iconVein, row.iconImage.sprite);
 		row.SetObserved(false);
