@@ -162,6 +162,10 @@ public partial class UIPlanetDetail : ManualBehaviour, IPointerEnterHandler, IEv
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		set
 		{
+			if (this._planet != null && this._planet.star != null && this._planet.star != value.star)
+			{
+				this._planet.star.ResetStaticData();
+			}
 			this._planet = value;
 			this.OnPlanetDataSet();
 		}
@@ -181,6 +185,7 @@ public partial class UIPlanetDetail : ManualBehaviour, IPointerEnterHandler, IEv
 		while (this.entries.Count < count)
 		{
 			UIResAmountEntry item = this.pool[this.entries.Count];
+			item.rectTrans.SetParent(this.planetBackContentRect, false);
 			this.entries.Add(item);
 		}
 		while (this.entries.Count > count)
@@ -259,7 +264,7 @@ public partial class UIPlanetDetail : ManualBehaviour, IPointerEnterHandler, IEv
 				{
 					ModelProto modelProto = LDB.models.Select(itemProto.maincraft.ModelIndex);
 					bool hasCraftModel = modelProto != null;
-					this.planetMat.materialPath = modelProto.SurfaceMaterial;
+					this.planetMat.materialPath = modelProto?.SurfaceMaterial;
 					this.planetMat.BuildIcon(false);
 					this.iconSet.sprites[1] = this.planetMat.icon;
 					if (hasCraftModel)
@@ -282,7 +287,8 @@ public partial class UIPlanetDetail : ManualBehaviour, IPointerEnterHandler, IEv
 		this.iconSet.RefreshIcon(0, false);
 		this.RefreshDynamicProperties();
 		this.fadeTarget = 0f;
-		// LoadStaticData here is paired with ResetStaticData in _OnClose.
+		// LoadStaticData here is paired with ResetStaticData in _OnClose, or in the planet setter when
+		// the next planet belongs to another star.
 		if (this.planet.star != null)
 		{
 			this.planet.star.LoadStaticData();

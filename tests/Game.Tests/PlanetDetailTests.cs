@@ -86,6 +86,27 @@ public class PlanetDetailTests
 		detail.planet = GameMain.data.galaxy.stars[0].planets[0];
 		Assert.Equal(16, detail.planetBackContentRect.childCount);
 		Assert.Equal(16, detail.pool.Count);
+		detail.SetResCount(2);
+		detail.SetResCount(5);
+		Assert.Equal(5, detail.planetBackContentRect.childCount);
+	}
+
+	[Fact]
+	public void AThemeWhoseCraftModelIsMissingStillShows()
+	{
+		UIRoot root = TestGame.Start();
+		RecipeProto craft = LDB.items.Select(1030).maincraft;
+		craft.ModelIndex = 99;
+		try
+		{
+			UIPlanetDetail detail = Show(root, 0, 1);
+			Assert.Equal("Alpha 2", detail.nameInput.text);
+			Assert.Null(detail.iconSet.sprites[5]);
+		}
+		finally
+		{
+			craft.ModelIndex = 2;
+		}
 	}
 
 	[Fact]
