@@ -80,14 +80,14 @@ public class UIGlobemap : ManualBehaviour
 		UISandboxTools.activeSandboxToolsOn = false;
 		VFInput._globemap = true;
 		// Fading from 0 to 1 at 1.2 per second takes about 0.83 s.
-		this.fadeTarget = 1f;
+		this.fadeTarget = maxFade;
 		UIGalaxySelect.isMenuDisplaying = false;
 		UIRoot.instance.uiGame.galaxySelect._Close();
 		this.gameCamera = GameMain.mainPlayer.controller.gameCamera;
 		this.origin_yaw = this.gameCamera.yaw;
 		this.origin_pitch = 0.233f;
-		// 57.29578 is 180/π. origin_pitch and origin_yaw are radians and Euler takes degrees.
-		this.start_rotation = Quaternion.Euler(this.origin_pitch * 57.29578f, this.origin_yaw * 57.29578f, 0f);
+		// origin_pitch and origin_yaw are radians and Euler takes degrees.
+		this.start_rotation = Quaternion.Euler(this.origin_pitch * Mathf.Rad2Deg, this.origin_yaw * Mathf.Rad2Deg, 0f);
 		GameMain.mainPlayer.controller.SetCursorAndInput(VFCursor.globemap, Player.EInputState.DigitalKey);
 		// Input is DigitalKey for the first 0.5 s. _OnUpdate switches it to FreeMode when this
 		// countdown reaches zero.
@@ -146,13 +146,13 @@ public class UIGlobemap : ManualBehaviour
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	public void FadeIn()
 	{
-		this.fade += Time.deltaTime * 1.2f;
+		this.fade += Time.deltaTime * fadeSpeed;
 		if (this.fade >= this.fadeTarget)
 		{
 			this.fade = this.fadeTarget;
 		}
 		// The planet poser is reset only when the fade reaches full, after clamping to fadeTarget.
-		if (this.fade >= 1f)
+		if (this.fade >= maxFade)
 		{
 			this.ResetPlanetPoser();
 			return;
@@ -162,12 +162,12 @@ public class UIGlobemap : ManualBehaviour
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	public void FadeOut()
 	{
-		this.fade -= Time.deltaTime * 1.2f;
+		this.fade -= Time.deltaTime * fadeSpeed;
 		if (this.fade <= this.fadeTarget)
 		{
 			this.fade = this.fadeTarget;
 		}
-		if (this.fade <= 0f)
+		if (this.fade <= minFade)
 		{
 			// Reaching 0 destroys the window rather than just hiding it.
 			UIRoot.instance.uiGame.QuickDestroyWindow(UIWindowType.Globemap);
@@ -249,15 +249,15 @@ public class UIGlobemap : ManualBehaviour
 		float height = GameMain.localPlanet.realRadius + GameMain.mainPlayer.controller.capsuleCollider.height;
 		// pos.x and pos.z are read as arc lengths. Dividing by realRadius gives radians, then
 		// degrees. pos.x = realRadius × π/2 gives 90° of yaw.
-		Quaternion rotation = Quaternion.Euler(0f, (float)(pos.x / (double)GameMain.localPlanet.realRadius * 57.295780181884766), 0f) * Quaternion.Euler((float)(-(float)(pos.z / (double)GameMain.localPlanet.realRadius) * 57.295780181884766), 0f, 0f);
+		Quaternion rotation = Quaternion.Euler(0f, (float)(pos.x / (double)GameMain.localPlanet.realRadius * Mathf.Rad2Deg), 0f) * Quaternion.Euler((float)(-(float)(pos.z / (double)GameMain.localPlanet.realRadius) * Mathf.Rad2Deg), 0f, 0f);
 		// height is the planet radius plus the player capsule height. The pose stands that far from
 		// the planet centre along the rotated up vector.
 		Vector3 up = rotation * Vector3.up;
 		this.gameCamera.localPlanetPose = new VectorLF3(planetPos.x + (double)up.x * (double)height, planetPos.y + (double)up.y * (double)height, planetPos.z + (double)up.z * (double)height);
 		this.gameCamera.localPlanetRot = rotation * this.start_rotation;
 		// The yaw is stored back in radians, matching origin_yaw elsewhere.
-		this.gameCamera.yaw = (this.origin_yaw = this.gameCamera.localPlanetRot.eulerAngles.y / 57.29578f);
-		this.origin_pitch = this.gameCamera.localPlanetRot.eulerAngles.x / 57.29578f;
+		this.gameCamera.yaw = (this.origin_yaw = this.gameCamera.localPlanetRot.eulerAngles.y / Mathf.Rad2Deg);
+		this.origin_pitch = this.gameCamera.localPlanetRot.eulerAngles.x / Mathf.Rad2Deg;
 		this.CloseImmediate();
 	}
 

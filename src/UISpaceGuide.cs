@@ -291,7 +291,7 @@ public partial class UISpaceGuide : ManualBehaviour
 	public void SetEntry(ref int _guidecnt, ESpaceGuideType _guideType, int _objId, int _itemId, Vector3 _rpos, float _radius)
 	{
 		// At the cap the entry is dropped and the count does not advance.
-		if (_guidecnt == 1024)
+		if (_guidecnt == kMaxObjectCnt)
 		{
 			return;
 		}

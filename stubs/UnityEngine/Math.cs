@@ -245,6 +245,8 @@ namespace UnityEngine
 
 	public static class Mathf
 	{
+		public const float Rad2Deg = 57.29578f;
+
 		public static float Max(float a, float b) { return a > b ? a : b; }
 
 		public static float Min(float a, float b) { return a < b ? a : b; }
