@@ -253,7 +253,7 @@ public class UIGlobemap : ManualBehaviour
 		// height is the planet radius plus the player capsule height. The pose stands that far from
 		// the planet centre along the rotated up vector.
 		Vector3 up = rotation * Vector3.up;
-		this.gameCamera.localPlanetPose = new VectorLF3(planetPos.x + (double)up.x * (double)height, planetPos.y + (double)up.y * (double)height, planetPos.z + (double)up.z * (double)height);
+		this.gameCamera.localPlanetPose = new VectorLF3(planetPos.x + (double)up.x * height, planetPos.y + (double)up.y * height, planetPos.z + (double)up.z * height);
 		this.gameCamera.localPlanetRot = rotation * this.start_rotation;
 		// The yaw is stored back in radians, matching origin_yaw elsewhere.
 		this.gameCamera.yaw = (this.origin_yaw = this.gameCamera.localPlanetRot.eulerAngles.y / Mathf.Rad2Deg);

@@ -235,7 +235,7 @@ public partial class UIPlanetDetail : ManualBehaviour, IPointerEnterHandler, IEv
 		this.inclinationValueText.text = this.planet.orbitInclinationString + "  " + this.planet.obliquityString;
 		this.longiAscValueText.text = this.planet.orbitLongitude;
 		this.obliquityValueText.text = this.planet.obliquityString;
-		ThemeProto themeProto = LDB.themes.Select((int)this.planet.theme);
+		ThemeProto themeProto = LDB.themes.Select(this.planet.theme);
 		if (themeProto != null)
 		{
 			this.planetBrief.text = themeProto.briefIntroduction.Translate();
@@ -244,13 +244,12 @@ public partial class UIPlanetDetail : ManualBehaviour, IPointerEnterHandler, IEv
 			if (!string.IsNullOrEmpty(themeProto.surfaceMat) && themeProto.surfaceMat != "0")
 			{
 				int id = int.Parse(themeProto.surfaceMat);
-				bool hasModel = LDB.models.Select(id) != null;
 				this.planetMat.materialPath = themeProto.surfaceMat;
 				this.planetMat.BuildIcon(false);
 				// Icon slots: 0 theme icon, 1 material icon, 2 colour icon, 5 sprite6, 8 and 9
 				// fixed sprites. firstNormalSprite is 7.
 				this.iconSet.sprites[1] = this.planetMat.icon;
-				if (hasModel)
+				if (LDB.models.Select(id) != null)
 				{
 					this.iconSet.sprites[5] = this.sprite6;
 				}
@@ -259,15 +258,14 @@ public partial class UIPlanetDetail : ManualBehaviour, IPointerEnterHandler, IEv
 			{
 				// The fallback uses the theme's first preferred item, so preferItems must not be
 				// empty.
-				ItemProto itemProto = LDB.items.Select((int)themeProto.preferItems[0]);
+				ItemProto itemProto = LDB.items.Select(themeProto.preferItems[0]);
 				if (itemProto.maincraft != null)
 				{
 					ModelProto modelProto = LDB.models.Select(itemProto.maincraft.ModelIndex);
-					bool hasCraftModel = modelProto != null;
 					this.planetMat.materialPath = modelProto?.SurfaceMaterial;
 					this.planetMat.BuildIcon(false);
 					this.iconSet.sprites[1] = this.planetMat.icon;
-					if (hasCraftModel)
+					if (modelProto != null)
 					{
 						this.iconSet.sprites[5] = this.sprite6;
 					}
@@ -316,7 +314,7 @@ public partial class UIPlanetDetail : ManualBehaviour, IPointerEnterHandler, IEv
 					// arrays.
 					if (type >= 0 && type < 16)
 					{
-						this.veinAmounts[type] += (long)this.planet.factory.veinPool[i].amount;
+						this.veinAmounts[type] += this.planet.factory.veinPool[i].amount;
 						this.veinCounts[type]++;
 					}
 				}
@@ -344,7 +342,7 @@ public partial class UIPlanetDetail : ManualBehaviour, IPointerEnterHandler, IEv
 					{
 						// Overwrites the totals: (count[k] + count[15]) × HeatValue × 2, computed
 						// in int and then widened. Counts 3 and 1 with HeatValue 100 give 800.
-						this.veinAmounts[k] = (long)((this.veinCounts[k] + this.veinCounts[15]) * itemProto.HeatValue * 2);
+						this.veinAmounts[k] = (this.veinCounts[k] + this.veinCounts[15]) * itemProto.HeatValue * 2;
 					}
 					UIResAmountEntry energyEntry = this.GetEntry();
 					// Picks the smallest non-negative key not in tmp_ids.
@@ -419,7 +417,7 @@ public partial class UIPlanetDetail : ManualBehaviour, IPointerEnterHandler, IEv
 		this.scrollBar.SetActive(false);
 		if (this.showDetailInfo)
 		{
-			this.toWidth = (float)(this.widthWant = 295);
+			this.toWidth = this.widthWant = 295;
 			this.briefGroup.alpha = 0f;
 			this.detailGroup.alpha = 1f;
 			this.briefRect.gameObject.SetActive(false);
@@ -530,7 +528,7 @@ public partial class UIPlanetDetail : ManualBehaviour, IPointerEnterHandler, IEv
 			return;
 		}
 		// Floor of star.index / 9; for example index 20 → group 2.
-		int groupIndex = Mathf.FloorToInt((float)this.planet.star.index / 9f);
+		int groupIndex = Mathf.FloorToInt(this.planet.star.index / 9f);
 		if (str != this.planet.displayName)
 		{
 			// Clearing first keeps only the latest rename queued. str and groupIndex are captured

@@ -90,7 +90,7 @@ public class UIRadarMap3DControl : ManualBehaviour
 		}
 		// World units per globe unit. With localScale.x = 1, 2,140,000,000 world units map to one
 		// globe unit. localScale.x must be non-zero.
-		this.scaleRatio = 2140000000.0 / (double)this.spaceGlobeObject.transform.localScale.x;
+		this.scaleRatio = 2140000000.0 / this.spaceGlobeObject.transform.localScale.x;
 		DSPGame.globemap = this;
 	}
 
@@ -183,7 +183,7 @@ public class UIRadarMap3DControl : ManualBehaviour
 		}
 		// The orbit scale is planetCount × 120, clamped to [64, 2000]. For example 5 planets →
 		// 600, 0 planets → 64, 20 planets → 2000.
-		float orbitScale = Mathf.Max(64f, Mathf.Min(2000f, (float)star.planetCount * 120f));
+		float orbitScale = Mathf.Max(64f, Mathf.Min(2000f, star.planetCount * 120f));
 		// The array is rebuilt only when the planet count changes. Otherwise the existing orbit
 		// objects are reused and only re-posed.
 		if (this.planetOrbits == null || this.planetOrbits.Length != star.planetCount)
@@ -213,10 +213,10 @@ public class UIRadarMap3DControl : ManualBehaviour
 			this.planetOrbits[j].transform.localScale = new Vector3(orbitScale, orbitScale, orbitScale);
 			// Divided by orbitScale to cancel the parent's scale. For example radius 200 with
 			// orbitScale 600 gives about 0.00101.
-			this.planetOrbits[j].planetBodyRenderer.transform.localScale = Vector3.one * (float)(0.003030303 * (double)planet.radius / (double)orbitScale);
+			this.planetOrbits[j].planetBodyRenderer.transform.localScale = Vector3.one * (float)(0.003030303 * planet.radius / orbitScale);
 			// x is half of orbitRadius / orbitScaler, normalised by orbitScale. y = 0.01 lifts the
 			// body slightly off the orbit plane.
-			this.planetOrbits[j].planetBodyRenderer.transform.localPosition = new Vector3((float)(0.5 * ((double)planet.orbitRadius / (double)star.orbitScaler / (double)orbitScale)), 0.01f, 0f);
+			this.planetOrbits[j].planetBodyRenderer.transform.localPosition = new Vector3((float)(0.5 * ((double)planet.orbitRadius / star.orbitScaler / orbitScale)), 0.01f, 0f);
 			this.planetOrbits[j].planetBodyRenderer.transform.localRotation = planet.runtimeSystemRotation;
 			this.planetOrbits[j].planetMat.SetColor("_Color", planet.loaded ? planet.realMapColor : planet.displayMapColor);
 		}

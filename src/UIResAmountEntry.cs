@@ -103,7 +103,7 @@ public class UIResAmountEntry : MonoBehaviour
 	{
 		this.refId = index;
 		// Rows stack downward 30 units apart; index 3 sits at y = -90.
-		this.rectTrans.anchoredPosition = new Vector2(0f, (float)index * -30f);
+		this.rectTrans.anchoredPosition = new Vector2(0f, index * -30f);
 		this.rectTrans.sizeDelta = new Vector2(0f, 30f);
 	}
 

@@ -169,8 +169,7 @@ public partial class UISpaceGuide : ManualBehaviour
 				{
 					// Message markers stand at the planet's pose (planet id × 200) and carry the
 					// planet marker's id, from which SetEntry finds this planet's message.
-					int astroId = this.galaxy.stars[i].planets[j].id * 200;
-					planetUPos = this.astroPoses[astroId].uPosition;
+					planetUPos = this.astroPoses[planetAstroId].uPosition;
 					relVec = (planetUPos - this.gameData.relativePos) * 100.0 - this.sector.showTargetPos;
 					this.relPos = relVec * 0.01f;
 					this.relRot = this.sector.relRot;
@@ -214,7 +213,7 @@ public partial class UISpaceGuide : ManualBehaviour
 					}
 					// The id encodes planetOrId × 200 + otherGId + 1, which SetEntry decodes as a
 					// planet.
-					this.SetEntry(ref guideCount, ESpaceGuideType.Battery, this.shipRenderer.carPool[l].planetOrId * 200 + (int)this.shipRenderer.carPool[l].otherGId + 1, 0, rpos, radius);
+					this.SetEntry(ref guideCount, ESpaceGuideType.Battery, this.shipRenderer.carPool[l].planetOrId * 200 + this.shipRenderer.carPool[l].otherGId + 1, 0, rpos, radius);
 				}
 			}
 		}
@@ -328,7 +327,7 @@ public partial class UISpaceGuide : ManualBehaviour
 		{
 			// Uses the message whose planetId (star id × 100 + slot + 1) is the planet that objId
 			// names, and planetId % 100 - 1 as the planet index. One must match, or FindIndex returns -1.
-			this.entryPool[_guidecnt].Set(this.history.globalMessages[Array.FindIndex<MessageData>(this.history.globalMessages, (MessageData msg) => msg.planetId == _objId / 200 * 100 + _objId % 200)], this.galaxy.stars[_objId / 200].planets[this.history.globalMessages[Array.FindIndex<MessageData>(this.history.globalMessages, (MessageData msg) => msg.planetId == _objId / 200 * 100 + _objId % 200)].planetId % 100 - 1], _rpos, _radius, 5000f);
+			this.entryPool[_guidecnt].Set(this.history.globalMessages[Array.FindIndex<MessageData>(this.history.globalMessages, (MessageData msg) => msg.planetId == _objId / 200 * 100 + _objId % 200)], this.galaxy.stars[starIndex].planets[this.history.globalMessages[Array.FindIndex<MessageData>(this.history.globalMessages, (MessageData msg) => msg.planetId == _objId / 200 * 100 + _objId % 200)].planetId % 100 - 1], _rpos, _radius, 5000f);
 		}
 		else if (_guideType == ESpaceGuideType.Battery)
 		{
