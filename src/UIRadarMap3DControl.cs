@@ -100,17 +100,17 @@ public class UIRadarMap3DControl : ManualBehaviour
 		// Both properties are read first so any lazily cached textures, and genCam, are resolved
 		// before release.
 		RenderTexture renderTexture = this.renderTexture;
-		RenderTexture result = this.genRenderTexture;
+		RenderTexture genRenderTexture = this.genRenderTexture;
 		if (null != renderTexture)
 		{
 			renderTexture.Release();
 			UnityEngine.Object.Destroy(renderTexture);
 			this.rtex = null;
 		}
-		if (null != result)
+		if (null != genRenderTexture)
 		{
-			result.Release();
-			UnityEngine.Object.Destroy(result);
+			genRenderTexture.Release();
+			UnityEngine.Object.Destroy(genRenderTexture);
 			this.rtex_2 = null;
 		}
 		DSPGame.globemap = null;

@@ -33,7 +33,7 @@ public class UIResAmountEntry : MonoBehaviour
 	[SerializeField]
 	public bool observed;
 
-	private StringBuilder rf = new StringBuilder();
+	private StringBuilder _sb = new StringBuilder();
 
 	public int refId;
 
@@ -55,13 +55,13 @@ public class UIResAmountEntry : MonoBehaviour
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		get
 		{
-			return this.rf;
+			return this._sb;
 		}
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		set
 		{
-			this.rf.Length = 0;
-			this.rf.Append(value);
+			this._sb.Length = 0;
+			this._sb.Append(value);
 			this.DisplayStringBuilder();
 		}
 	}
@@ -76,8 +76,8 @@ public class UIResAmountEntry : MonoBehaviour
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		set
 		{
-			this.rf.Length = 0;
-			this.rf.Append(value);
+			this._sb.Length = 0;
+			this._sb.Append(value);
 			this.DisplayStringBuilder();
 		}
 	}
@@ -132,9 +132,9 @@ public class UIResAmountEntry : MonoBehaviour
 		}
 		this.iconButton.gameObject.SetActive(true);
 		this.iconButton.tips.tipTitle = tip;
-		this.rf.Length = 0;
+		this._sb.Length = 0;
 		// The buffer is replaced with strBuilderFormat, which must not be null.
-		this.rf.Append(strBuilderFormat, 0, strBuilderFormat.Length);
+		this._sb.Append(strBuilderFormat, 0, strBuilderFormat.Length);
 		this.valueText.color = (highlightValue ? this.highlightColor : this.normalColor);
 		this.DisplayStringBuilder();
 	}
@@ -144,7 +144,7 @@ public class UIResAmountEntry : MonoBehaviour
 	{
 		this.observed = _observed;
 		this.iconImage.sprite = (this.observed ? this.iconVein : this.iconHide);
-		this.valueText.text = (this.observed ? this.rf.ToString() : "???");
+		this.valueText.text = (this.observed ? this._sb.ToString() : "???");
 		this.overrideLabel = (this.observed ? null : "???");
 	}
 
@@ -161,6 +161,6 @@ public class UIResAmountEntry : MonoBehaviour
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	public void DisplayStringBuilder()
 	{
-		this.valueText.text = (this.observed ? this.rf.ToString() : "???");
+		this.valueText.text = (this.observed ? this._sb.ToString() : "???");
 	}
 }
