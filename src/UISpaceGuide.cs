@@ -167,15 +167,8 @@ public partial class UISpaceGuide : ManualBehaviour
 				}
 				if (this.history.DetermineMessageMark(this.galaxy.starCount, this.galaxy.stars[i].planets[j].id))
 				{
-					// Message markers stand at the planet's pose (planet id × 200) and carry the
-					// planet marker's id, from which SetEntry finds this planet's message.
-					planetUPos = this.astroPoses[planetAstroId].uPosition;
-					relVec = (planetUPos - this.gameData.relativePos) * 100.0 - this.sector.showTargetPos;
-					this.relPos = relVec * 0.01f;
-					this.relRot = this.sector.relRot;
-					playerRel = playerUPos * 100.0 - this.sector.showTargetPos;
-					playerOffset = this.relRot * playerRel;
-					rpos = this.relRot * relVec - playerOffset;
+					// Message markers stand at the planet marker's place (rpos) and carry its id, from
+					// which SetEntry finds this planet's message.
 					radius = 2f;
 					if (this.mouseInMessage == this.galaxy.stars[i].planets[j].id)
 					{
@@ -327,7 +320,8 @@ public partial class UISpaceGuide : ManualBehaviour
 		{
 			// Uses the message whose planetId (star id × 100 + slot + 1) is the planet that objId
 			// names, and planetId % 100 - 1 as the planet index. One must match, or FindIndex returns -1.
-			this.entryPool[_guidecnt].Set(this.history.globalMessages[Array.FindIndex<MessageData>(this.history.globalMessages, (MessageData msg) => msg.planetId == _objId / 200 * 100 + _objId % 200)], this.galaxy.stars[starIndex].planets[this.history.globalMessages[Array.FindIndex<MessageData>(this.history.globalMessages, (MessageData msg) => msg.planetId == _objId / 200 * 100 + _objId % 200)].planetId % 100 - 1], _rpos, _radius, 5000f);
+			int messageIndex = Array.FindIndex<MessageData>(this.history.globalMessages, (MessageData msg) => msg.planetId == _objId / 200 * 100 + _objId % 200);
+			this.entryPool[_guidecnt].Set(this.history.globalMessages[messageIndex], this.galaxy.stars[starIndex].planets[this.history.globalMessages[messageIndex].planetId % 100 - 1], _rpos, _radius, 5000f);
 		}
 		else if (_guideType == ESpaceGuideType.Battery)
 		{
